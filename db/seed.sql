@@ -44,3 +44,49 @@ INSERT INTO PARTBLM (ITEM_NO, ITEM_ABBR_NAME, ITEM_ALIAS_NAME, ITEM_NAME01, ITEM
 	('E520', 'SPRING', 'COMPSPR', 'Compression spring 20 mm', 'Spring steel', 'MECH', 'SPRING', 'PCS', 'C', 100, 0, '2026-01-09 12:00:00', 'ADMIN', 'NORTH', 10),
 	('E530', 'GEAR 20T', 'SPUR20', 'Spur gear 20 teeth', 'Module 1', 'MECH', 'GEAR', 'PCS', 'B', 10, 0, '2026-01-09 12:00:00', 'ADMIN', 'SOUTH', 10),
 	('Z900', 'MASTER KEY', 'MKEY', 'Master key blank', 'Locked store', 'SAFE', 'KEY', 'PCS', 'A', 1, 0, '2026-01-10 13:00:00', 'ADMIN', 'NORTH', 90);
+-- The screen.
+INSERT INTO ZZLIVE VALUES ('LB-ADMIN', 'ADMIN', 'en'), ('LB-CLERK', 'CLERK', 'en');
+INSERT INTO ZZOPTION VALUES ('OPT_ABC_CLASS', 'A', 'A - high value', 1), ('OPT_ABC_CLASS', 'B', 'B - medium value', 2), ('OPT_ABC_CLASS', 'C', 'C - low value', 3);
+INSERT INTO ZZBTN VALUES
+	('UPDATE', 'FIRST', 'TOOL', 1, 'lbl_BTN_FIRST', 'RETRIEVE;FIRST', 'VIEW', '', ''),
+	('UPDATE', 'PREV', 'TOOL', 2, 'lbl_BTN_PREV', 'RETRIEVE;PREV', 'VIEW', '', ''),
+	('UPDATE', 'NEXT', 'TOOL', 3, 'lbl_BTN_NEXT', 'RETRIEVE;NEXT', 'VIEW', '', ''),
+	('UPDATE', 'LAST', 'TOOL', 4, 'lbl_BTN_LAST', 'RETRIEVE;LAST', 'VIEW', '', ''),
+	('UPDATE', 'ADD', 'TOOL', 5, 'lbl_BTN_ADD', 'DEFAULT', 'ADDNEW', '', ''),
+	('UPDATE', 'SAVENEW', 'TOOL', 6, 'lbl_BTN_SAVE', 'ADDNEW', 'VIEW', '', 'Unproven'),
+	('UPDATE', 'EDIT', 'TOOL', 7, 'lbl_BTN_EDIT', 'RETRIEVE;', 'UPDATE', '', 'Verified'),
+	('UPDATE', 'SAVE', 'TOOL', 8, 'lbl_BTN_SAVE', 'UPDATE', 'VIEW', '', 'Verified'),
+	('UPDATE', 'DELETE', 'TOOL', 9, 'lbl_BTN_DELETE', 'DELETE', 'VIEW', '', 'Verified'),
+	('UPDATE', 'CHECK', 'TOOL', 10, 'lbl_BTN_CHECK', 'CHECK;STOCK', 'VIEW', '', 'Verified'),
+	('UPDATE', 'CANCEL', 'TOOL', 11, 'lbl_BTN_CANCEL', 'RETRIEVE;CANCEL', 'VIEW', '', '');
+INSERT INTO ZZCDF VALUES
+	('UID02158A', 'COLOR', 'T', 12, 0, '', 'YES', 'lbl_CDF_COLOR', 'Colour', 107000),
+	('UID02158A', 'HAZARD', 'L', 1, 0, 'ADDNEW,UPDATE', 'YES', '', 'Hazardous', 119000);
+INSERT INTO ZZTAB VALUES ('UID02158A', 'UID02158A', 'lbl_TAB_UID02158A', 1);
+INSERT INTO ZZCAPTION VALUES
+	('UID02158A', 'lbl_UID02158A', 'Item master'), ('UID02158A', 'lbl_TAB_UID02158A', 'Items'),
+	('UID02158A', 'lbl_ZZLOOKUP_ANY_COLUMN', 'Any column'), ('UID02158A', 'lbl_LOOKUP', 'Look up'),
+	('UID02158A', 'lbl_ITEM_NO', 'Item no.'), ('UID02158A', 'lbl_ITEM_ABBR_NAME', 'Short name'),
+	('UID02158A', 'lbl_ITEM_ALIAS_NAME', 'Alias'), ('UID02158A', 'lbl_ITEM_NAME01', 'Name'),
+	('UID02158A', 'lbl_ITEM_NAME02', 'Description'), ('UID02158A', 'lbl_ITEM_NAME05', 'Remark'),
+	('UID02158A', 'lbl_CLASS_CODE', 'Class'), ('UID02158A', 'lbl_CAT_CODE', 'Category'),
+	('UID02158A', 'lbl_UOM_CODE', 'Unit'), ('UID02158A', 'lbl_ABC_CLASS_CODE', 'ABC class'),
+	('UID02158A', 'lbl_MIN_STK', 'Minimum stock'), ('UID02158A', 'lbl_EXPIRY_DAY', 'Shelf life (days)'),
+	('UID02158A', 'lbl_CDF_COLOR', 'Colour'),
+	('UID02158A', 'lbl_USECURITY_CODE1', 'Security code 1'), ('UID02158A', 'lbl_USECURITY_CODE2', 'Security code 2'),
+	('UID02158A', 'lbl_USECURITY_CODE3', 'Security code 3'), ('UID02158A', 'lbl_USECURITY_CODE4', 'Security code 4'),
+	('UID02158A', 'lbl_USECURITY_CODE5', 'Security code 5'), ('UID02158A', 'lbl_USECURITY_CODE6', 'Security code 6'),
+	('UID02158A', 'lbl_USECURITY_RIGHT', 'Security right'), ('UID02158A', 'lbl_USTAGE_CODE', 'Stage'),
+	('UID02158A', 'lbl_UZADD_DATE', 'Added on'), ('UID02158A', 'lbl_UZADD_USER', 'Added by'),
+	('UID02158A', 'lbl_UZCHG_DATE', 'Changed on'), ('UID02158A', 'lbl_UZCHG_USER', 'Changed by'),
+	('UID02158A', 'lbl_UXDIR_CODE', 'Folder'), ('UID02158A', 'lbl_XUID_CODE', 'Screen'),
+	('UID02158A', 'lbl_BTN_FIRST', 'First'), ('UID02158A', 'lbl_BTN_PREV', 'Previous'),
+	('UID02158A', 'lbl_BTN_NEXT', 'Next'), ('UID02158A', 'lbl_BTN_LAST', 'Last'),
+	('UID02158A', 'lbl_BTN_ADD', 'Add'), ('UID02158A', 'lbl_BTN_EDIT', 'Edit'),
+	('UID02158A', 'lbl_BTN_SAVE', 'Save'), ('UID02158A', 'lbl_BTN_DELETE', 'Delete'),
+	('UID02158A', 'lbl_BTN_CHECK', 'Check'), ('UID02158A', 'lbl_BTN_CANCEL', 'Cancel'),
+	('UID02158A', 'DataMiss', 'is missing'), ('UID02158A', 'DataExist', 'already exists'),
+	('UID02158A', 'DataNotFd', 'not found, or not yours to change'), ('UID02158A', 'DataEOF', 'no next item'),
+	('UID02158A', 'DataBOF', 'no previous item'), ('UID02158A', 'DataBlank', 'no items'),
+	('UID02158A', 'NotAccessRight', 'you may not open this screen'), ('UID02158A', 'NotAddnewRight', 'you may not add items'),
+	('UID02158A', 'NotUpdateRight', 'you may not change items'), ('UID02158A', 'NotDeleteRight', 'you may not delete items');

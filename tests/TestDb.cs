@@ -1,4 +1,7 @@
 using System.IO;
+using System.Text.RegularExpressions;
+using System.Web;
+using System.Web.SessionState;
 using Dot.StreamObject;
 using Ixlelin.Framework.Util;
 using Ixlelin.UserPanel;
@@ -38,6 +41,42 @@ public class TestDb
 			objCommand.CommandText = sql;
 			return System.Convert.ToString(objCommand.ExecuteScalar());
 		}
+	}
+
+	public static HttpSessionStateContainer NewSession()
+	{
+		return new HttpSessionStateContainer("test", new SessionStateItemCollection(), new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false);
+	}
+
+	/// <summary>
+	/// One request of the page, run by the handler as the web server runs it; returns the page.
+	/// </summary>
+	public static string Request(HttpSessionStateContainer Session, string Query)
+	{
+		StringWriter objWriter = new StringWriter();
+		HttpContext objContext = new HttpContext(new HttpRequest("", "http://127.0.0.1:8080/UID02158A.aspx", Query), new HttpResponse(objWriter));
+		SessionStateUtility.AddHttpSessionStateToContext(objContext, Session);
+		HttpContext.Current = objContext;
+		new UID02158AHandler().ProcessRequest(objContext);
+		return objWriter.ToString();
+	}
+
+	/// <summary>
+	/// A post back of the page by a logged-on session: the event, then field=value pairs.
+	/// </summary>
+	public static string Post(string ZZLiveBlock, string ZZEventArgs, params string[] Fields)
+	{
+		string sQuery = "IsPostBack=YES&ZZEventStatus=VIEW&ZZLiveBlock=" + ZZLiveBlock + "&ZZEventArgs=" + HttpUtility.UrlEncode(ZZEventArgs);
+		for (int i = 0; i < Fields.Length; i += 2) sQuery += "&" + Fields[i] + "=" + HttpUtility.UrlEncode(Fields[i + 1]);
+		return Request(NewSession(), sQuery);
+	}
+
+	/// <summary>
+	/// The value of a field of the page.
+	/// </summary>
+	public static string Value(string Page, string Name)
+	{
+		return HttpUtility.HtmlDecode(Regex.Match(Page, "name=\"" + Name + "\" value=\"([^\"]*)\"").Groups[1].Value);
 	}
 
 	/// <summary>

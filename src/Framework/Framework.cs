@@ -7,6 +7,71 @@ using Ixlelin.Framework.Business;
 namespace Ixlelin.Framework
 {
 	/// <summary>
+	/// The logged-on sessions (ZZLIVE): sign-in is outside this program, so seeded rows stand in.
+	/// </summary>
+	public class XLiveManagement
+	{
+		private static XLiveManagement _Instance = new XLiveManagement();
+		private string _DbName = "";
+
+		public static XLiveManagement getInstance()
+		{
+			return _Instance;
+		}
+
+		public string DbName
+		{
+			get { return _DbName; }
+			set { _DbName = value; }
+		}
+
+		/// <summary>
+		/// LOGON_ID and LOGON_LANG of the session; empty for an unknown one.
+		/// </summary>
+		public VContexts this[string ZZLiveBlock]
+		{
+			get
+			{
+				StreamContext Trans = new StreamContext(DbName);
+				VContexts v = VContexts.Row(Trans, "SELECT LOGON_ID, LOGON_LANG FROM ZZLIVE WHERE LIVE_BLOCK = @p0", ZZLiveBlock);
+				Trans.Close();
+				return v;
+			}
+		}
+	}
+
+	/// <summary>
+	/// The captions (ZZCAPTION) of the screens; a label without one shows its id.
+	/// </summary>
+	public class ZZCaptions
+	{
+		private string _DbName = "";
+		private Dictionary<string, string> _Captions = new Dictionary<string, string>();
+
+		public string DbName
+		{
+			get { return _DbName; }
+			set { _DbName = value; }
+		}
+
+		public void LoadCaption()
+		{
+			StreamContext Trans = new StreamContext(DbName);
+			foreach (VContexts v in VContexts.Rows(Trans, "SELECT UID_CODE, LABEL_ID, CAPTION FROM ZZCAPTION"))
+			{
+				_Captions[v.getValue("UID_CODE") + "." + v.getValue("LABEL_ID")] = v.getValue("CAPTION");
+			}
+			Trans.Close();
+		}
+
+		public string Caption(string UID_CODE, string LABEL_ID)
+		{
+			string sCaption;
+			return _Captions.TryGetValue(UID_CODE + "." + LABEL_ID, out sCaption) ? sCaption : LABEL_ID;
+		}
+	}
+
+	/// <summary>
 	/// The screen's configured defaults (ZZDEFAULT), applied to fields that are still empty.
 	/// </summary>
 	public class ZZDefault : BLogic

@@ -68,3 +68,57 @@ namespace Ixlelin.Framework.Util
 namespace Ixlelin.BlockMetas
 {
 }
+
+namespace Ixlelin.Data.Helper
+{
+	/// <summary>
+	/// Splits "key=value" pairs joined by Separator, for example PK_DATA "enc(ITEM_NO=A100)|...",
+	/// each pair Base64 encoded when DecodeBase64 is set. A missing key reads as "".
+	/// </summary>
+	public class Spliter
+	{
+		private string _Text = "";
+		private char _Separator = '|';
+		private char _Separatorb = '=';
+		private bool _DecodeBase64 = false;
+		private Dictionary<string, string> _Values = new Dictionary<string, string>();
+
+		public Spliter(string Text)
+		{
+			_Text = Text ?? "";
+		}
+
+		public char Separator
+		{
+			get { return _Separator; }
+			set { _Separator = value; }
+		}
+
+		public char Separatorb
+		{
+			get { return _Separatorb; }
+			set { _Separatorb = value; }
+		}
+
+		public bool DecodeBase64
+		{
+			get { return _DecodeBase64; }
+			set { _DecodeBase64 = value; }
+		}
+
+		public void Split()
+		{
+			foreach (string sPart in _Text.Split(_Separator))
+			{
+				string sPair = _DecodeBase64 ? Encoding.UTF8.GetString(Convert.FromBase64String(sPart)) : sPart;
+				int i = sPair.IndexOf(_Separatorb);
+				if (i > 0) _Values[sPair.Substring(0, i)] = sPair.Substring(i + 1);
+			}
+		}
+
+		public string this[string Key]
+		{
+			get { return _Values.ContainsKey(Key) ? _Values[Key] : ""; }
+		}
+	}
+}
