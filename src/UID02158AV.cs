@@ -577,6 +577,7 @@ namespace Ixlelin.UserPanel
 			// This publishes the list panel's view status before this render's Process call runs.
 			objWebPanels.setValue("UID02158A","view_status",_WebCellsPanel.VIEW_STATUS);
 			objWebPanels["UID02158A","stage"] = ZZVIEW_STAGEU_CODE;
+			objWebPanels["UID02158A","XITEM_NO"] = _UID02158AEntity.ITEM_NO;
 			dbToolbar dbToolbar =new dbToolbar ();
 			dbToolbar.BTNS_CODE ="UPDATE;";
 			dbToolbar.UID_CODE=UID_CODE;
