@@ -128,7 +128,7 @@ namespace Ixlelin.Framework.UI
 			objTextWriter.Write("<input type=\"" + sType + "\" name=\"" + Name + "\" value=\"" + HttpUtility.HtmlEncode(Text) + "\"");
 			if (Length > 0) objTextWriter.Write(" size=\"" + Length + "\" maxlength=\"" + Length + "\"");
 			if (OnBlurEvents != "") objTextWriter.Write(" onblur=\"" + HttpUtility.HtmlEncode(OnBlurEvents) + "\"");
-			if (!Editable(VIEW_STATUS_CODE)) objTextWriter.Write(" readonly");
+			if (sType == "text" && !Editable(VIEW_STATUS_CODE)) objTextWriter.Write(" readonly");
 			objTextWriter.Write(">");
 		}
 	}
