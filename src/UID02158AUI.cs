@@ -329,6 +329,7 @@ namespace Ixlelin.UserPanel
 		/// </summary>
 		public override void OnInit(System.Web.HttpContext objHttpContext)
 		{
+			_UID02158AV.ZZWebCellsPanel = oWebWxfPanel;
 			_UID02158AV.OnInit(objHttpContext);
 			this.DbName = _UID02158AV.DbName;
 

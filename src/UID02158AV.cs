@@ -697,6 +697,11 @@ namespace Ixlelin.UserPanel
 			get{ return objWebPanels ;}
 			set{ objWebPanels = value ;}
 		}
+		public WebCellsPanel ZZWebCellsPanel
+		{
+			get{ return _WebCellsPanel ;}
+			set{ _WebCellsPanel = value ;}
+		}
 		public string DbName
 		{
 			get { return _DbName;}

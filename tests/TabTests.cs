@@ -1,4 +1,6 @@
+using System.Web;
 using System.Web.SessionState;
+using Ixlelin.Framework.Util;
 using Xunit;
 
 public class TabTests : TestDb
@@ -16,5 +18,10 @@ public class TabTests : TestDb
 		Assert.Equal("B220|lube", Value(sPage, "Txt_PARTBLM_ITEM_NO") + "|" + Value(sPage, "Txt_Quick_Text"));
 		Assert.Contains("<option value=\"PARTBLM.CAT_CODE\" selected>", sPage);
 		Assert.Contains("1 / 1", sPage);
+		HttpSessionStateContainer objListSession = NewSession();
+		Request(objListSession, "IsPostBack=YES&ZZLiveBlock=LB-ADMIN&ZZEventStatus=VIEW&ZZEventArgs=RETRIEVE%3BPICKUP&Wxf_PAGE=2&Txt_PARTBLM_ITEM_NO=A100&ZZEventOpts=" + HttpUtility.UrlEncode(ZZGeneral.Base64Encoder("ITEM_NO=E520")));
+		sPage = Request(objListSession, "ZZLiveBlock=LB-ADMIN&ZZEventArgs=RETRIEVE%3BACTIVETAB");
+		Assert.Contains("2 / 2", sPage);
+		Assert.Matches("<tr class=\"ZZPointer\"[^>]*><td>E520<", sPage);
 	}
 }
