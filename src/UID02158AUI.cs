@@ -306,6 +306,7 @@ namespace Ixlelin.UserPanel
 				}
 
 			} catch (Exception ex) {
+				_UID02158AV.Exceptions.Add(new LogisticException("UID02158A", ex.Message, ""));
 				ZZTrace.Error(ZFILE_NAME, ex);
 				try {
 					this.Trans.RollBack();

@@ -57,6 +57,8 @@ public class ScreenTests : TestDb
 		string sPage = Post("LB-ADMIN", "UPDATE", "Txt_PARTBLM_ITEM_NO", "A110", "Txt_PARTBLM_ITEM_NAME01", "Hex bolt M8 x 35", "Txt_PARTBLM_ABC_CLASS_CODE", "B");
 		Assert.Equal("Hex bolt M8 x 35", Value(sPage, "Txt_PARTBLM_ITEM_NAME01"));
 		Assert.Equal("Hex bolt M8 x 35|B|ADMIN", Scalar("SELECT ITEM_NAME01 || '|' || ABC_CLASS_CODE || '|' || ZCHG_USER FROM PARTBLM WHERE ITEM_NO = 'A110'"));
+		Execute("CREATE TRIGGER T_FULL BEFORE UPDATE ON PARTBLM BEGIN SELECT RAISE(ABORT, 'the disk is full'); END");
+		Assert.Contains("Item master: Abort due to constraint violation", Post("LB-ADMIN", "UPDATE", "Txt_PARTBLM_ITEM_NO", "A110", "Txt_PARTBLM_ITEM_NAME01", "Hex bolt M8 x 40"));
 	}
 
 	[Fact]
