@@ -75,7 +75,7 @@ namespace Ixlelin.UserPanel
 					_XEventArgs.Data["LOOKUP_DATA"] = _UID02158AV.ZZLookup;
 					_XEventArgs.Data["LOOKUP_COLUMN_NAME"] = "ITEM_NO";
 					_UID02158AV.ZZPanels["UID02158A", "lookup"] = _UID02158AV.ZZLookup;
-					_UID02158AV.ZZPanels["UID02158A", "column"] = _UID02158AV.ZZLookup;
+					_UID02158AV.ZZPanels["UID02158A", "column"] = _UID02158AV.ZZWebOption;
 				}
 			
 			} else if (cDefined_Code == "PICKUP") {

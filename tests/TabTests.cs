@@ -1,5 +1,6 @@
 using System.Web;
 using System.Web.SessionState;
+using Ixlelin.Framework.UI;
 using Ixlelin.Framework.Util;
 using Xunit;
 
@@ -18,6 +19,8 @@ public class TabTests : TestDb
 		Assert.Equal("B220|lube", Value(sPage, "Txt_PARTBLM_ITEM_NO") + "|" + Value(sPage, "Txt_Quick_Text"));
 		Assert.Contains("<option value=\"PARTBLM.CAT_CODE\" selected>", sPage);
 		Assert.Contains("1 / 1", sPage);
+		Request(objSession, "IsPostBack=YES&ZZLiveBlock=LB-ADMIN&ZZEventStatus=VIEW&ZZEventArgs=RETRIEVE%3BLOOKUP&Txt_Quick_Text=E5&Txt_Quick_Field=");
+		Assert.Equal("", ((WebPanels)HttpContext.Current.Session["WebPanels"])["UID02158A", "column"]);
 		HttpSessionStateContainer objListSession = NewSession();
 		Request(objListSession, "IsPostBack=YES&ZZLiveBlock=LB-ADMIN&ZZEventStatus=VIEW&ZZEventArgs=RETRIEVE%3BPICKUP&Wxf_PAGE=2&Txt_PARTBLM_ITEM_NO=A100&ZZEventOpts=" + HttpUtility.UrlEncode(ZZGeneral.Base64Encoder("ITEM_NO=E520")));
 		sPage = Request(objListSession, "ZZLiveBlock=LB-ADMIN&ZZEventArgs=RETRIEVE%3BACTIVETAB");
