@@ -145,9 +145,8 @@ namespace Ixlelin.UserPanel
 			QueryRows objQueryRows = new QueryRows(this.Trans);
 			objQueryRows.CommandText = _ZZQLite.SQLStatement;
 			objQueryRows.Parameters = _ZZQLite.Parameters;
-			// The reader is capped at 10 rows, separate from the Restrict set on the statement
-			// above.
-			objQueryRows.Top = 10;
+			// The reader reads as many rows as the Restrict set on the statement above.
+			objQueryRows.Top = objSQLStatement.Restrict;
 			objQueryRows.Open ();
 
 			Wxf _Wxf = new Wxf ();

@@ -168,6 +168,7 @@ public class ModelTests : TestDb
 		e = Model("ADMIN").Search(Event("", "T1", "CLASS_CODE", "V1", "FAST", "T2", "ITEM_NAME01", "V2", "M8", "T3", "", "V3", ""), Entity(""));
 		Assert.Equal("A110 A130", e.Wxf.Rows[0]["ITEM_NO"] + " " + e.Wxf.Rows[1]["ITEM_NO"]);
 		Assert.Equal(2, e.Wxf.Rows.Count);
+		Assert.Equal(21, Model("ADMIN").Search(Event(""), Entity("")).Wxf.Rows.Count);
 		Assert.Equal("UID02158A:NotAccessRight", Errors(Model("CLERK2").Search(Event(""), Entity(""))));
 	}
 }
