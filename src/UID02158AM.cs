@@ -351,8 +351,9 @@ namespace Ixlelin.UserPanel
 			else
 			{
 				Entity.PARTBLMEntity objEntity = objEntityContainer[0];
-				// This switches on debug logging through ZZTrace for everything that follows, not
-				// only for this call.
+				// This switches on debug logging through ZZTrace while the row is copied; the setting
+				// it had before is put back below.
+				bool bIXLELIN_DEBUG_LOG = ZZTrace.IXLELIN_DEBUG_LOG;
 				ZZTrace.IXLELIN_DEBUG_LOG = true;
 			
 				_Entity.ITEM_NO = objEntity.ITEM_NO;
@@ -379,6 +380,7 @@ namespace Ixlelin.UserPanel
 				_Entity.USECURITY_CODE6 = objEntity.ZSECURITY_CODE6;
 
 				_Entity.DATA_STATUS_CODE = "Verified";
+				ZZTrace.IXLELIN_DEBUG_LOG = bIXLELIN_DEBUG_LOG;
 			}
 			return _Entity;
 		}
