@@ -151,10 +151,8 @@ namespace Ixlelin.UserPanel
 
 			Wxf _Wxf = new Wxf ();
 			_Wxf.XDeclareStart ();
-			AttributeMapping _AttributeMapping;
-			foreach (AttributeMapping ux in _ZZQLite.AttributeMappings)
+			foreach (AttributeMapping _AttributeMapping in _ZZQLite.AttributeMappings)
 			{
-				_AttributeMapping = (AttributeMapping) ux;
 				_Wxf.XDeclare (_AttributeMapping);
 			}
 			_Wxf.XDeclareFinal ();
@@ -171,9 +169,8 @@ namespace Ixlelin.UserPanel
 				i = 0;
 				// Column i of the row is read by position, so the order of AttributeMappings must
 				// match the column order of the generated SQL.
-				foreach (AttributeMapping ux in _ZZQLite.AttributeMappings)
+				foreach (AttributeMapping _AttributeMapping in _ZZQLite.AttributeMappings)
 				{
-					_AttributeMapping = (AttributeMapping) ux;
 					tValue = objQueryRows[i];
 					_Wxf[_AttributeMapping.Name] = tValue;
 
