@@ -334,8 +334,6 @@ namespace Ixlelin.UserPanel
 			_UID02158AV.OnInit(objHttpContext);
 			this.DbName = _UID02158AV.DbName;
 
-			this.DbName = _UID02158AV.DbName;
-
 			this.ZZEventArgs = _UID02158AV.ZZEventArgs;
 			this.ZZVIEW_STATUS_CODE = _UID02158AV.ZZVIEW_STATUS_CODE;
 			_UID02158AM.ZZLOGON_ID = _UID02158AV.ZZLOGON_ID;
