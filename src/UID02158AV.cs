@@ -540,7 +540,6 @@ namespace Ixlelin.UserPanel
 			objPARTBLM_XUID_CODE.Caption=_Captions.Caption(UID_CODE,"lbl_XUID_CODE");
 			objPARTBLM_XUID_CODE.Text="UID02158A"; 
 			oXForm.AuthObject(objPARTBLM_XUID_CODE);
-			string s=_Captions.Caption(UID_CODE,"lbl_XUID_CODE");
 			// Dependencies are processed after every fixed, user-defined and security control has
 			// been added to the form.
 			Depend.Process();
