@@ -593,7 +593,6 @@ namespace Ixlelin.UserPanel
 			objBTNS.Trans =Trans;
 			objBTNS.DATA_STATUS_CODE = _UID02158AEntity.DATA_STATUS_CODE;
 			objBTNS.Process();
-			if(objBTNS.BTNS!=null){}
 			ZZBTNS objPrintBTNS = new ZZBTNS();
 			objPrintBTNS.BTNS_CODE = "ADVANCE;UID02158A";
 			objPrintBTNS.UID_CODE=UID_CODE;
@@ -602,7 +601,6 @@ namespace Ixlelin.UserPanel
 			objPrintBTNS.Trans =Trans;
 			objPrintBTNS.DATA_STATUS_CODE = _UID02158AEntity.DATA_STATUS_CODE;
 			objPrintBTNS.Process();
-			if(objPrintBTNS.BTNS!=null){}
 			oWindow.AddToolBar(objWebBTNS);
 			
 			objPARTBLM_USTAGE_CODE.Text=ZZVIEW_STAGEU_CODE;
